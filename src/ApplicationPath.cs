@@ -1,0 +1,16 @@
+using System.IO;
+namespace ZalleDor
+{
+    public static class ApplicationPath
+    {
+        public static bool DirectoryExists(string path)
+        {
+            return Directory.Exists(path);
+        }
+
+        public static bool FileExists(string fileName)
+        {
+            return File.Exists(fileName);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+namespace ZalleDor
+{
+    public static class FileFunctions
+    {
+        public static List<string> ReadAsciiFile(string fileName, bool skipBlankLines)
+        {
+            List<string> lines = new List<string>();
+            foreach(string line in File.ReadAllLines(fileName, Encoding.ASCII))
+            {
+                if(!skipBlankLines || line.Trim().Length > 0)
+                {
+                    lines.Add(line);
+                }
+            }
+            return lines;
+        }
+    }
+}
