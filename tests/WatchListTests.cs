@@ -9,10 +9,11 @@ namespace ZalleDor
 
         private string WriteWatchList(string text)
         {
-            Directory.CreateDirectory(Path.Combine(root, "ACLog"));
-            File.WriteAllText(Path.Combine(root, "ACLog", "WatchList.txt"), text);
+            string fileName = Path.Combine(root, "ACLog", "WatchList.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
+            File.WriteAllText(fileName, text);
             MainWorker.userPathSettings = Path.Combine(root, "IL-QSO-Party");
-            return Path.Combine(root, "ACLog", "WatchList.txt");
+            return fileName;
         }
 
         [Fact]
