@@ -35,15 +35,15 @@ namespace ZalleDor
                 WatchListRecords.WatchlistRecords.Clear();
                 if(ApplicationPath.FileExists(fileName))
                 {
-                    List<string> RadioFileList = FileFunctions.ReadAsciiFile(fileName,true);
-                    foreach(string s in RadioFileList)
+                    List<string> lines = FileFunctions.ReadAsciiFile(fileName,true);
+                    foreach(string line in lines)
                     {
                         VariablesWatchListRecords record = new VariablesWatchListRecords();
-                        List<string> j = StringFunctions.ParseCommaDelimitedData(s);
-                        record.Call = j[0];
+                        List<string> fields = StringFunctions.ParseCommaDelimitedData(line);
+                        record.Call = fields[0];
                         // A line with fewer than two fields throws here. The dialog below reports
                         // it, and only the records before that line stay loaded.
-                        record.Description = j[1];
+                        record.Description = fields[1];
                         WatchListRecords.WatchlistRecords.Add(record);
                     }
                 }
